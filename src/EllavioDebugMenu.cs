@@ -81,13 +81,22 @@ public class EllavioDebugMenu : MonoBehaviour
     protected List<EllavioDebugPage> m_pages = new List<EllavioDebugPage>();
 
     /// <summary>
-    /// Subscribing to settings updates lets the test-group toggle repaint. OnDestroy removes the
-    /// same handler so the event holds no reference to a destroyed menu.
+    /// Outside debug builds the menu is destroyed. Otherwise it builds its pages, shows the current
+    /// one and paints the test-group toggle, which repaints on settings updates. OnDestroy removes
+    /// the same handler so the event holds no reference to a destroyed menu.
     /// </summary>
     protected virtual void Start()
     {
-        Destroy(gameObject);
+        if (!Debug.isDebugBuild)
+        {
+            Destroy(gameObject);
+            return;
+        }
         KangaEvents.GameSettingsUpdated += HandleGameSettingsUpdated;
+        AddCorePages();
+        AddProjectPages();
+        SetActivePage();
+        SetToggleColour();
     }
 
     protected virtual void OnDestroy()

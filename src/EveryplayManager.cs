@@ -1,7 +1,6 @@
 using UnityEngine;
 using Core.Utils;
 using Core.Analytics;
-using TinyWeb;
 
 public class EveryplayManager : MonoSingleton<EveryplayManager>
 {

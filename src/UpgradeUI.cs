@@ -32,14 +32,14 @@ public class UpgradeUI : BaseBehaviour
 		// Handlers are subscribed in Awake and removed in OnDestroy, so they also fire while this
 		// object is disabled.
 		GameEvents.MoneyValueChanged += HandleMoneyValueChanged;
-		Evrario.Utils.EvrarioEvents.GameSettingsUpdated += HandleGameSettingsUpdated;
+		Kanga.Utils.KangaEvents.GameSettingsUpdated += HandleGameSettingsUpdated;
 	}
 
 	protected override void OnDestroy()
 	{
 		base.OnDestroy();
 		GameEvents.MoneyValueChanged -= HandleMoneyValueChanged;
-		Evrario.Utils.EvrarioEvents.GameSettingsUpdated -= HandleGameSettingsUpdated;
+		Kanga.Utils.KangaEvents.GameSettingsUpdated -= HandleGameSettingsUpdated;
 	}
 
 	private void HandleMoneyValueChanged(ulong moneyEarned)

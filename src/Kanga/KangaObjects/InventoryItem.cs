@@ -1,0 +1,11 @@
+using System;
+
+namespace KangaObjects
+{
+    [Serializable]
+    public class InventoryItem
+    {
+        public string code;
+        public string clientID;
+    }
+}
