@@ -54,7 +54,7 @@ public static class Program
         Console.WriteLine("== Debug menu");
         Transform holder = Scene.Find<Transform>(menu, "PageHolder");
         Transform[] pages = holder.Cast<Transform>().ToArray();
-        foreach (Transform unused in pages)
+        for (int i = 0; i < pages.Length; i++)
         {
             Transform page = ShownPage(holder);
             Console.WriteLine("Page " + Scene.Find<Text>(page, "TitleTextObject").text);
@@ -62,7 +62,7 @@ public static class Program
             {
                 if (item.gameObject.activeSelf)
                 {
-                    Console.WriteLine((item.GetComponent<Button>() ? "  button: " : "  text: ") + Label(item));
+                    Console.WriteLine((item.GetComponent<Button>() ? "  button: " : "  text: ") + Scene.Label(item));
                 }
             }
             menu.NextPagePressed();
@@ -81,7 +81,7 @@ public static class Program
             {
                 if (item.gameObject.activeSelf && item.GetComponent<Button>())
                 {
-                    Console.WriteLine("Click " + pageTitle + " / " + Label(item));
+                    Console.WriteLine("Click " + pageTitle + " / " + Scene.Label(item));
                     item.GetComponent<Button>().onClick.Invoke();
                 }
             }
@@ -102,8 +102,4 @@ public static class Program
         return holder.Cast<Transform>().First(page => page.gameObject.activeSelf);
     }
 
-    private static string Label(Transform item)
-    {
-        return (Scene.Find<Text>(item, "Label") ?? item.GetComponent<Text>()).text;
-    }
 }

@@ -31,6 +31,14 @@ public static class Scene
         return default;
     }
 
+    /// <summary>
+    /// What a debug menu item shows: a button's label, or the text itself.
+    /// </summary>
+    public static string Label(Transform item)
+    {
+        return (Find<Text>(item, "Label") ?? item.GetComponent<Text>()).text;
+    }
+
     public static AddMoney BuildCashLabel()
     {
         var label = new GameObject("CashLabel");

@@ -22,14 +22,9 @@ public class DebugMenuTests : EngineTest
         return Scene.Find<Transform>(page, "Grid").Cast<Transform>().Where(item => item.gameObject.activeSelf).ToArray();
     }
 
-    private static string Label(Transform item)
-    {
-        return (Scene.Find<Text>(item, "Label") ?? item.GetComponent<Text>()).text;
-    }
-
     private static void Click(Transform page, string label)
     {
-        Items(page).Single(item => Label(item) == label).GetComponent<Button>().onClick.Invoke();
+        Items(page).Single(item => Scene.Label(item) == label).GetComponent<Button>().onClick.Invoke();
     }
 
     private static bool[] Shown(Transform[] pages)
@@ -82,10 +77,10 @@ public class DebugMenuTests : EngineTest
         Transform[] pages = BuildMenu();
 
         string[] texts = { "Version:1.0.0.762", "PlayerID: " + PlayerHandler.Instance.GetPlayerID(), "Editor Version: 1.0.0" };
-        Assert.Equal(texts, Items(pages[0]).Select(Label));
-        Assert.Equal(texts, Items(pages[1]).Select(Label));
-        Assert.Equal(new[] { "Unlock All Items", "Give 100 XP" }, Items(pages[2]).Select(Label));
-        Assert.Equal(new[] { "LoadBanner", "DestroyBanner", "ShowInterstitial", "ShowReward" }, Items(pages[3]).Select(Label));
+        Assert.Equal(texts, Items(pages[0]).Select(Scene.Label));
+        Assert.Equal(texts, Items(pages[1]).Select(Scene.Label));
+        Assert.Equal(new[] { "Unlock All Items", "Give 100 XP" }, Items(pages[2]).Select(Scene.Label));
+        Assert.Equal(new[] { "LoadBanner", "DestroyBanner", "ShowInterstitial", "ShowReward" }, Items(pages[3]).Select(Scene.Label));
         Assert.Equal(Color.blue, Items(pages[3])[2].GetComponent<Image>().color);
         foreach (string template in new[] { "DebugButton", "DebugText", "DebugInputField" })
         {
