@@ -25,7 +25,8 @@ public class CashManager : MonoSingleton<CashManager>
     /// </summary>
     public void SpendCash(ulong cost)
     {
-        SaveDataManager.SetULong(BucketGameplay.CASH_AMMOUNT, GetCash() - cost);
-        GameEvents.SendMoneyValueChangedEvent(GetCash());
+        ulong newTotal = GetCash() - cost;
+        SaveDataManager.SetULong(BucketGameplay.CASH_AMMOUNT, newTotal);
+        GameEvents.SendMoneyValueChangedEvent(newTotal);
     }
 }
