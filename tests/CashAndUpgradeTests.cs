@@ -10,6 +10,14 @@ public class CashAndUpgradeTests : EngineTest
         return Scene.Find<Text>(screen, name).text;
     }
 
+    private static UpgradeUI UpgradeScreenWithCash(ulong cash)
+    {
+        SaveDataManager.SetULong(BucketGameplay.CASH_AMMOUNT, cash);
+        UpgradeUI screen = Scene.BuildUpgradeScreen();
+        EngineStandIn.RunFrame();
+        return screen;
+    }
+
     private static bool IsOn(UpgradeUI screen, string upgrade)
     {
         return Scene.Find<Button>(screen, upgrade + "Button").interactable;
@@ -63,9 +71,7 @@ public class CashAndUpgradeTests : EngineTest
     [Fact]
     public void UpgradeScreenRefreshesOnCashChangeSettingsUpdateAndReEnable()
     {
-        SaveDataManager.SetULong(BucketGameplay.CASH_AMMOUNT, 120);
-        UpgradeUI screen = Scene.BuildUpgradeScreen();
-        EngineStandIn.RunFrame();
+        UpgradeUI screen = UpgradeScreenWithCash(120);
         Assert.True(IsOn(screen, "boost"));
         Assert.False(IsOn(screen, "net"));
 
@@ -86,9 +92,7 @@ public class CashAndUpgradeTests : EngineTest
     [Fact]
     public void PurchaseThatCannotBeAffordedLeavesCashAndLevel()
     {
-        SaveDataManager.SetULong(BucketGameplay.CASH_AMMOUNT, 99);
-        UpgradeUI screen = Scene.BuildUpgradeScreen();
-        EngineStandIn.RunFrame();
+        UpgradeUI screen = UpgradeScreenWithCash(99);
 
         screen.OnPurchaseBoostPressed();
 
@@ -100,9 +104,7 @@ public class CashAndUpgradeTests : EngineTest
     [Fact]
     public void MaxedUpgradeShowsMaxAndKeepsTheLastValuePastTheTable()
     {
-        SaveDataManager.SetULong(BucketGameplay.CASH_AMMOUNT, 10000);
-        UpgradeUI screen = Scene.BuildUpgradeScreen();
-        EngineStandIn.RunFrame();
+        UpgradeUI screen = UpgradeScreenWithCash(10000);
         screen.OnPurchaseNetPressed();
         screen.OnPurchaseNetPressed();
 
