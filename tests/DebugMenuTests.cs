@@ -37,6 +37,7 @@ public class DebugMenuTests : EngineTest
     {
         Transform[] pages = BuildMenu();
 
+        Assert.True((bool)m_menu);
         Assert.Equal(new[] { "Core", "Kanga", "XP System", "Ads" }, pages.Select(page => Scene.Find<Text>(page, "TitleTextObject").text));
         Assert.Equal(new[] { true, false, false, false }, Shown(pages));
         Image toggle = Scene.Find<Image>(m_menu, "PanelToggle");
