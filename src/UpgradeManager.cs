@@ -97,11 +97,11 @@ public class UpgradeManager : MonoSingleton<UpgradeManager>
 
     public int GetNetSize()
     {
-        int boostLevel = PlayerPrefs.GetInt(NET, 0);
+        int netLevel = PlayerPrefs.GetInt(NET, 0);
         var gameSettings = FishGameSettingsManager.Instance.GetGameSettings();
-        if (boostLevel < gameSettings.upgradeSettings.net.Length)
+        if (netLevel < gameSettings.upgradeSettings.net.Length)
         {
-            return (int)gameSettings.upgradeSettings.net[boostLevel].value;
+            return (int)gameSettings.upgradeSettings.net[netLevel].value;
         }
 
         return (int)gameSettings.upgradeSettings.net[gameSettings.upgradeSettings.net.Length - 1].value;
@@ -109,11 +109,11 @@ public class UpgradeManager : MonoSingleton<UpgradeManager>
 
     public ulong GetIdleEarnings()
     {
-        int boostLevel = PlayerPrefs.GetInt(IDLE, 0);
+        int idleLevel = PlayerPrefs.GetInt(IDLE, 0);
         var gameSettings = FishGameSettingsManager.Instance.GetGameSettings();
-        if (boostLevel < gameSettings.upgradeSettings.idle.Length)
+        if (idleLevel < gameSettings.upgradeSettings.idle.Length)
         {
-            return (ulong)gameSettings.upgradeSettings.idle[boostLevel].value;
+            return (ulong)gameSettings.upgradeSettings.idle[idleLevel].value;
         }
 
         return (ulong)gameSettings.upgradeSettings.idle[gameSettings.upgradeSettings.idle.Length - 1].value;
@@ -137,11 +137,11 @@ public class UpgradeManager : MonoSingleton<UpgradeManager>
 
     public ulong GetNetCost()
     {
-        int boostLevel = PlayerPrefs.GetInt(NET, 0);
+        int netLevel = PlayerPrefs.GetInt(NET, 0);
         var gameSettings = FishGameSettingsManager.Instance.GetGameSettings();
-        if (boostLevel < gameSettings.upgradeSettings.net.Length)
+        if (netLevel < gameSettings.upgradeSettings.net.Length)
         {
-            return (ulong)gameSettings.upgradeSettings.net[boostLevel].cost;
+            return (ulong)gameSettings.upgradeSettings.net[netLevel].cost;
         }
 
         return 0;
@@ -149,11 +149,11 @@ public class UpgradeManager : MonoSingleton<UpgradeManager>
 
     public ulong GetIdleCost()
     {
-        var boostLevel = PlayerPrefs.GetInt(IDLE, 0);
+        var idleLevel = PlayerPrefs.GetInt(IDLE, 0);
         var gameSettings = FishGameSettingsManager.Instance.GetGameSettings();
-        if (boostLevel < gameSettings.upgradeSettings.idle.Length)
+        if (idleLevel < gameSettings.upgradeSettings.idle.Length)
         {
-            return (ulong)gameSettings.upgradeSettings.idle[boostLevel].cost;
+            return (ulong)gameSettings.upgradeSettings.idle[idleLevel].cost;
         }
 
         return 0;
