@@ -80,7 +80,7 @@ public class EllavioDebugPage : MonoBehaviour
     protected virtual void AddTextStringsToList()
     {
         m_debugText.Add(new EllavioDebugMenu.DebugTextConfig("Version:1.0.0.762", Color.black, 14, TextAnchor.MiddleCenter));
-        m_debugText.Add(new EllavioDebugMenu.DebugTextConfig("PlayerID: " + Core.Utils.MonoSingleton<PlayerHandler>.Instance.GetPlayerID(), Color.black, 14, TextAnchor.MiddleCenter));
+        m_debugText.Add(new EllavioDebugMenu.DebugTextConfig("PlayerID: " + PlayerHandler.Instance.GetPlayerID(), Color.black, 14, TextAnchor.MiddleCenter));
         m_debugText.Add(new EllavioDebugMenu.DebugTextConfig("Editor Version: " + Core.Utils.Application.GetApplicationVersion(), Color.black, 14, TextAnchor.MiddleCenter));
     }
 
